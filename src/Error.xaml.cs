@@ -8,9 +8,9 @@ namespace PelroLix.Pages {
     /// <summary>
     /// Error
     /// </summary>
-    public partial class Error : System.Windows.Controls.Grid {
-        private System.Windows.Media.Animation.Storyboard FadeInStoryboard;
-        private System.Windows.Media.Animation.Storyboard FadeOutStoryboard;
+    public partial class Error : Grid {
+        private Storyboard FadeInStoryboard;
+        private Storyboard FadeOutStoryboard;
         
         /// <summary>
         /// IsShowingProperty
@@ -112,7 +112,7 @@ namespace PelroLix.Pages {
         /// </summary>
         private void btn_Okay_Click(object sender, RoutedEventArgs e) {
             // Ends the whole process at once with exit code 0, without playing FadeOutStoryboard.
-            System.Environment.Exit(0);
+            Environment.Exit(0);
         }
     }
 }
