@@ -32,7 +32,7 @@ namespace PelroLix.Pages {
         /// </summary>
         public bool IsShowing {
             get {
-                return ((bool)(this.GetValue(IsShowingProperty)));
+                return (bool)this.GetValue(IsShowingProperty);
             }
             set {
                 this.SetValue(IsShowingProperty, value);
@@ -44,7 +44,7 @@ namespace PelroLix.Pages {
         /// </summary>
         public string ErrorMessage {
             get {
-                return ((string)(this.GetValue(ErrorMessageProperty)));
+                return (string)this.GetValue(ErrorMessageProperty);
             }
             set {
                 this.SetValue(ErrorMessageProperty, value);
@@ -56,7 +56,7 @@ namespace PelroLix.Pages {
         /// </summary>
         public string ErrorTitle {
             get {
-                return ((string)(this.GetValue(ErrorTitleProperty)));
+                return (string)this.GetValue(ErrorTitleProperty);
             }
             set {
                 this.SetValue(ErrorTitleProperty, value);
@@ -90,7 +90,7 @@ namespace PelroLix.Pages {
             if (string.IsNullOrEmpty(this.ErrorTitle)) {
                 this.ErrorTitle = (this.TryFindResource("Err:FailedTitle") as string);
             }
-            if ((this.FadeInStoryboard != null)) {
+            if (this.FadeInStoryboard != null) {
                 this.FadeInStoryboard.Begin();
             }
         }
